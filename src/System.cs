@@ -976,7 +976,7 @@ public sealed class System {
     int Result;
     if (t.Mode < System.fmClosed || t.Mode > System.fmInOut) Result = 102; else {
       if (t.Mode != System.fmClosed) System.CloseText(t);
-      if (t.Factory == null) t.Factory = new TextDeviceDefaultFactory();
+      if (t.Factory == null) t.Factory = new TextFileDeviceFactory();
       Result = t.Factory.Open(t, Mode);
     }
     if (Result != 0) System.SetInOutRes(Result);
@@ -1237,9 +1237,9 @@ public sealed class System {
     if (Result == null) {
       Type lType = Type.GetTypeFromHandle(ATypeHandle);
       lClsType = lType;
-      if (!lClsType.IsSubclassOf(typeof(TMetaClass))) lClsType = lClsType.GetNestedType("@Meta" + lClsType.Name, BindingFlags.Public | BindingFlags.NonPublic);
+      if (!lClsType.IsSubclassOf(typeof(TMetaClass))) lClsType = lClsType.GetNestedType("Meta" + lClsType.Name, BindingFlags.Public | BindingFlags.NonPublic);
       if (lClsType != null) {
-        Result = lClsType.GetField("@Instance").GetValue(null) as TMetaClass;
+        Result = lClsType.GetField("Instance").GetValue(null) as TMetaClass;
       } else {
         lClsType = lType.BaseType;
         if (lClsType != null) {
@@ -2378,6 +2378,7 @@ public sealed class System {
     UnitInstance = new TUnitInstance();
     AnsiEncoding = Encoding.Default;
     LMainThread = Thread.CurrentThread;
+    AppDomain.CurrentDomain.ProcessExit += delegate { if (OnProcessExit != null) OnProcessExit(); };
   }
 
   private sealed class TypeReferences {

@@ -137,11 +137,11 @@ namespace Borland.Delphi {
     }
     
     public override string ToString() {
-      return Borland.Delphi.Units.System.ht(Data);
+      return Borland.Delphi.Units.System.ShortStringToString(Data);
     }
     
     public string ToString(string AFormat, IFormatProvider AProvider) {
-      return Borland.Delphi.Units.System.ix(this.Data, AFormat, AProvider);
+      return Borland.Delphi.Units.System.FormatShortString(this.Data, AFormat, AProvider);
     }
   }
   
@@ -208,7 +208,7 @@ namespace Borland.Delphi {
       this.Data = AData;
     }
     public override string ToString() {
-      return Borland.Delphi.Units.System.hv(Data);
+      return Borland.Delphi.Units.System.AnsiStringToString(Data);
     }
     
     [System.Runtime.CompilerServices.IndexerName("Chars")]
@@ -218,60 +218,60 @@ namespace Borland.Delphi {
         return ((AnsiChar)(this.Data[At - 1]));
       }
       set {
-        Borland.Delphi.Units.System.hj(ref this.Data, At, value);
+        Borland.Delphi.Units.System.SetAnsiStringChar(ref this.Data, At - 1, value);
       }
     
     }
     
     public int Length() {
-      return Borland.Delphi.Units.System.gj(Data);
+      return Borland.Delphi.Units.System.AnsiStringLength(Data);
     }
     
     public static Borland.Delphi.AnsiString operator + ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
       AnsiString e;
-      e.Data = Borland.Delphi.Units.System.gz(Left.Data, Right.Data);
+      e.Data = Borland.Delphi.Units.System.ConcatAnsiStrings(Left.Data, Right.Data);
       return e;
     }
     
     public static bool operator == ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) == 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) == 0;
     }
     
     public static bool operator != ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) != 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) != 0;
     }
     
     public static bool operator < ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) < 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) < 0;
     }
     
     public static bool operator <= ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) <= 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) <= 0;
     }
     
     public static bool operator > ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) > 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) > 0;
     }
     
     public static bool operator >= ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.gs((byte[])(Left), (byte[])(Right)) >= 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) >= 0;
     }
     
     public static implicit operator Borland.Delphi.AnsiString (string Value) {
       AnsiString e;
-      e.Data = Borland.Delphi.Units.System.hu(Value);
+      e.Data = Borland.Delphi.Units.System.StringToAnsiString(Value);
       return e;
     }
     
     public static implicit operator Borland.Delphi.AnsiString (char Value) {
       AnsiString e;
-      e.Data = Borland.Delphi.Units.System.hq(Value);
+      e.Data = Borland.Delphi.Units.System.CharToAnsiString(Value);
       return e;
     }
     
     public static implicit operator Borland.Delphi.AnsiString (Borland.Delphi.AnsiChar Value) {
       AnsiString e;
-      e.Data = Borland.Delphi.Units.System.ho(Value);
+      e.Data = Borland.Delphi.Units.System.AnsiCharToAnsiString(Value);
       return e;
     }
     
@@ -282,7 +282,7 @@ namespace Borland.Delphi {
     }
     
     public static implicit operator string (AnsiString Value) {
-      return Borland.Delphi.Units.System.hv(Value.Data);
+      return Borland.Delphi.Units.System.AnsiStringToString(Value.Data);
     }
     
     public static implicit operator byte[] (AnsiString Value) {
@@ -299,9 +299,9 @@ namespace Borland.Delphi {
     
     public int CompareTo(object AValue) {
       if (AValue is Borland.Delphi.AnsiString) {
-        return Borland.Delphi.Units.System.gs(Data, ((AnsiString)(AValue)).Data);}
+        return Borland.Delphi.Units.System.CompareAnsiStrings(Data, ((AnsiString)(AValue)).Data);}
       else {
-        Borland.Delphi.Units.System.InvalidCastError(Borland.Delphi.Units.System.dx(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SInvalidCastString"));
+        Borland.Delphi.Units.System.InvalidCastError(Borland.Delphi.Units.System.LoadTypeResString(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SInvalidCastString"));
         return 0;
       }
     
@@ -385,7 +385,7 @@ namespace Borland.Delphi {
   public class TResourceKeyStringAttribute :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.TResourceKeyStringAttribute.MetaClass Instance = new Borland.Delphi.TResourceKeyStringAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TResourceKeyStringAttribute).TypeHandle;
@@ -410,7 +410,7 @@ namespace Borland.Delphi {
   public class RuntimeRequiredAttribute :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.RuntimeRequiredAttribute.MetaClass Instance = new Borland.Delphi.RuntimeRequiredAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.RuntimeRequiredAttribute).TypeHandle;
@@ -438,7 +438,7 @@ namespace Borland.Delphi {
   public class TUnitMapAttribute :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.TUnitMapAttribute.MetaClass Instance = new Borland.Delphi.TUnitMapAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TUnitMapAttribute).TypeHandle;
@@ -483,7 +483,7 @@ namespace Borland.Delphi {
   public class EMethodError :  Exception {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.EMethodError.MetaClass Instance = new Borland.Delphi.EMethodError.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.EMethodError).TypeHandle;
@@ -649,7 +649,7 @@ namespace Borland.Delphi {
     
     public TMethod(object AData, [System.Runtime.InteropServices.In] string AName) {
       this.Data = AData;
-      Code = TObjectHelper.MethodAddress(Borland.Delphi.Units.System.fk(AData), AName);
+      Code = TObjectHelper.MethodAddress(Borland.Delphi.Units.System.ClassOf(AData), AName);
     }
     
     public Borland.Delphi.TMethod Clone() {
@@ -664,7 +664,7 @@ namespace Borland.Delphi {
       if (CanInvoke()) {
         return ((MethodBase)Code).Invoke(Data, AParams);}
       else {
-        throw new Borland.Delphi.EMethodInvokeError(Borland.Delphi.Units.System.dx(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SMethodInvokeError"));
+        throw new Borland.Delphi.EMethodInvokeError(Borland.Delphi.Units.System.LoadTypeResString(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SMethodInvokeError"));
       }
     
     }
@@ -674,8 +674,8 @@ namespace Borland.Delphi {
         if (Code == null) {
           return "{Empty}";}
         else {
-          string S = TObjectHelper.MethodName(Borland.Delphi.Units.System.fj(typeof(object).TypeHandle), Code);
-          if (Borland.Delphi.Units.System.gt(S, "") == 0) {
+          string S = TObjectHelper.MethodName(Borland.Delphi.Units.System.MetaClassOf(typeof(object).TypeHandle), Code);
+          if (Borland.Delphi.Units.System.CompareStrings(S, "") == 0) {
             S = "{NIL}";
           }
           return "{NIL}." + S;
@@ -683,7 +683,7 @@ namespace Borland.Delphi {
       
       }
       else {
-        return TObjectHelper.ClassInfo(Borland.Delphi.Units.System.fk(Data)).FullName + TObjectHelper.MethodName(Borland.Delphi.Units.System.fj(typeof(object).TypeHandle), Code);
+        return TObjectHelper.ClassInfo(Borland.Delphi.Units.System.ClassOf(Data)).FullName + TObjectHelper.MethodName(Borland.Delphi.Units.System.MetaClassOf(typeof(object).TypeHandle), Code);
       }
     
     }
@@ -707,7 +707,7 @@ namespace Borland.Delphi {
           case 1:
             return new TMethod(D[0].Target, D[0].Method);
           default:
-            throw new Borland.Delphi.EMethodMultiError(Borland.Delphi.Units.System.dx(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SMethodMultiError"));
+            throw new Borland.Delphi.EMethodMultiError(Borland.Delphi.Units.System.LoadTypeResString(typeof(Borland.Delphi.Units.System), "Borland.Delphi.System:SMethodMultiError"));
         }
       
       }
@@ -732,7 +732,7 @@ namespace Borland.Delphi {
   public class TAliasAttribute :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.TAliasAttribute.MetaClass Instance = new Borland.Delphi.TAliasAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TAliasAttribute).TypeHandle;
@@ -775,7 +775,7 @@ namespace Borland.Delphi {
   public class TUniqueTypeModifier :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.TUniqueTypeModifier.MetaClass Instance = new Borland.Delphi.TUniqueTypeModifier.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TUniqueTypeModifier).TypeHandle;
@@ -800,7 +800,7 @@ namespace Borland.Delphi {
   public class TSetElementTypeAttribute :  System.Attribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  a {
+    public class MetaClass :  TMetaClass {
       public static  Borland.Delphi.TSetElementTypeAttribute.MetaClass Instance = new Borland.Delphi.TSetElementTypeAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TSetElementTypeAttribute).TypeHandle;

@@ -28,7 +28,7 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaEClassDelegatorError : a
+        public class MetaEClassDelegatorError : TMetaClass
         {
             public static EClassDelegatorError.MetaEClassDelegatorError Instance;
             public MetaEClassDelegatorError()

@@ -11,7 +11,7 @@ namespace Borland.Delphi
         {
             int Result;
             Result = 0;
-            if ( ((t.Mode == 55217) || (t.Mode == 55218)) || (t.Mode == 55219) )
+            if ( ((Mode == 55217) || (Mode == 55218)) || (Mode == 55219) )
             {
                 if ( Mode == 55217 )
                 {
@@ -55,8 +55,8 @@ namespace Borland.Delphi
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(a))]
-        public a ClassType()
+        [return: TAliasType(typeof(TMetaClass))]
+        public TMetaClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -74,8 +74,8 @@ namespace Borland.Delphi
         }
 
         [TMethodAttribute(4u)]
-        [return: TAliasType(typeof(a))]
-        public static a ClassParent(TextFileDeviceFactory.MetaTextFileDeviceFactory Self)
+        [return: TAliasType(typeof(TMetaClass))]
+        public static TMetaClass ClassParent(TextFileDeviceFactory.MetaTextFileDeviceFactory Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -87,7 +87,7 @@ namespace Borland.Delphi
         }
 
         [TMethodAttribute(4u)]
-        public static bool InheritsFrom(TextFileDeviceFactory.MetaTextFileDeviceFactory Self, a AClass)
+        public static bool InheritsFrom(TextFileDeviceFactory.MetaTextFileDeviceFactory Self, TMetaClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -121,7 +121,7 @@ namespace Borland.Delphi
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [CLSCompliant(false)]
-        protected internal class MetaTextFileDeviceFactory : Borland.Delphi.a
+        protected internal class MetaTextFileDeviceFactory : Borland.Delphi.TMetaClass
         {
             public static TextFileDeviceFactory.MetaTextFileDeviceFactory Instance;
             public MetaTextFileDeviceFactory()

@@ -1,0 +1,62 @@
+using System;
+using Borland.Delphi.Units;
+using Borland.Delphi;
+
+namespace Borland.Delphi
+{
+    [TUnitName("Borland.Delphi.System")]
+    public class ERuntimeError : System.Exception
+    {
+        static ERuntimeError()
+        {
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+        public ERuntimeError()
+            : base()
+        {
+        }
+
+        public ERuntimeError(string message)
+            : base(message)
+        {
+        }
+
+        public ERuntimeError(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        [CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public class aw : TMetaClass
+        {
+            public static ERuntimeError.aw dg;
+            public aw()
+            {
+                this.FInstanceTypeHandle = typeof(ERuntimeError).TypeHandle;
+            }
+            static aw()
+            {
+                dg = new aw();
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
+            }
+            public virtual Object __n44d8890f883820620ec58307()
+            {
+                Object result = new ERuntimeError();
+                return result;
+            }
+
+            public virtual Object __n44d8890f883820620ec58307(String message)
+            {
+                Object result = new ERuntimeError(message);
+                return result;
+            }
+
+            public virtual Object __n44d8890f883820620ec58307(String message, Exception innerException)
+            {
+                Object result = new ERuntimeError(message, innerException);
+                return result;
+            }
+        }
+    }
+}

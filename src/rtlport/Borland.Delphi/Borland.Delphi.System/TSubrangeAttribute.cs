@@ -1,0 +1,36 @@
+using System;
+using Borland.Delphi.Units;
+using Borland.Delphi;
+
+namespace Borland.Delphi
+{
+    [TUnitName("Borland.Delphi.System")]
+    [AttributeUsage(AttributeTargets.Enum)]
+    public class TSubrangeAttribute : System.Attribute
+    {
+        static TSubrangeAttribute()
+        {
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+        public TSubrangeAttribute()
+            : base()
+        {
+        }
+
+        [CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public class r : TMetaClass
+        {
+            public static TSubrangeAttribute.r cd;
+            public r()
+            {
+                this.FInstanceTypeHandle = typeof(TSubrangeAttribute).TypeHandle;
+            }
+            static r()
+            {
+                cd = new r();
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSubrangeAttribute).TypeHandle);
+            }
+        }
+    }
+}
