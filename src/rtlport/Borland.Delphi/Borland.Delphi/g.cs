@@ -38,7 +38,7 @@ namespace Borland.Delphi
             if ( t.Reader != null )
                 ((System.IO.StreamReader)(object)t.Reader).BaseStream.Close();
             if ( t.Writer != null )
-                ((System.IO.StreamWriter)(object)t.Writer).BaseStream.Close();
+                ((System.IO.StreamWriter)(object)t.Writer).Close();
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
