@@ -1291,7 +1291,7 @@ public sealed class System {
   public static void SetClassDelegator(Type ATypeDelegator, Object AMetaClass) {
     System.InitMetaTypeMap();
     if (AMetaClass == null) throw new EClassDelegatorError(System.LoadTypeResString(typeof(Borland.Delphi.Units.System), SClassDelegatorMetaNil));
-    if (System.MetaTypeMap.ContainsKey(ATypeDelegator.TypeHandle) && Object.Equals(AMetaClass, System.MetaTypeMap[ATypeDelegator.TypeHandle])) throw new EClassDelegatorError(System.LoadTypeResString(typeof(Borland.Delphi.Units.System), SClassDelegatorMetaMismatch));
+    if (System.MetaTypeMap.ContainsKey(ATypeDelegator.TypeHandle) && !Object.Equals(AMetaClass, System.MetaTypeMap[ATypeDelegator.TypeHandle])) throw new EClassDelegatorError(System.LoadTypeResString(typeof(Borland.Delphi.Units.System), SClassDelegatorMetaMismatch));
     System.InternalSetClassDelegator(ATypeDelegator, AMetaClass);
   }
 
@@ -1478,7 +1478,7 @@ public sealed class System {
       if (j >= i) {
         ++j;
         do {
-          if (L[i] != R[i]) {
+          if ((L == null ? 0 : L[i]) != (R == null ? 0 : R[i])) {
             return false;
           }
           ++i;
@@ -2180,8 +2180,9 @@ public sealed class System {
       if (S + N > Result) N = Result - S;
       if (S > Result) Result = 0;
       else {
+        Result = N;
         i = S;
-        j = N - 1;
+        j = S + N - 1;
         if (j >= i) {
           ++j;
           do {
@@ -2205,8 +2206,9 @@ public sealed class System {
       if (S + N > Result) N = Result - S;
       if (S > Result) Result = 0;
       else {
+        Result = N;
         i = S;
-        j = N - 1;
+        j = S + N - 1;
         if (j >= i) {
           ++j;
           do {
@@ -2376,7 +2378,7 @@ public sealed class System {
 
   public static void InitializeUnit() {
     UnitInstance = new TUnitInstance();
-    AnsiEncoding = Encoding.Default;
+    AnsiEncoding = Encoding.Default.CodePage == 65001 ? new UTF8Encoding(false) : Encoding.Default;
     LMainThread = Thread.CurrentThread;
     AppDomain.CurrentDomain.ProcessExit += delegate { if (OnProcessExit != null) OnProcessExit(); };
   }

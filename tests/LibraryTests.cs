@@ -73,6 +73,8 @@ public class LibraryTests
         byte[] shortString = null;
         Sys.ShortStringFromString(ref shortString, 4, "hello");
         Assert.Equal("hell", ((ShortString)shortString).ToString());
+        Assert.Equal("cd", Sys.PBytesToString(new byte[] { 97, 98, 0, 99, 100, 0 }, 3, 3));
+        Assert.Equal("bc", Sys.PCharsToString("abcdef".ToCharArray(), 1, 2));
     }
 
     // R4
@@ -105,6 +107,8 @@ public class LibraryTests
         Assert.True(Sys.SetEquals(union, expected, 2));
         Assert.True(Sys.SetIsSubset(Sys.SetOfElement(3, 2), union, 2));
         Assert.False(Sys.SetIsSubset(Sys.SetOfElement(1, 2), union, 2));
+        Assert.False(Sys.SetEquals(null, union, 2));
+        Assert.True(Sys.SetEquals(new byte[2], null, 2));
     }
 
     // R6
@@ -125,6 +129,21 @@ public class LibraryTests
         Assert.Equal("two", t.Reader.ReadLine());
         Sys.CloseText(t);
         Assert.Equal(0, Sys.IOResult());
+        var ansi = Sys.AnsiEncoding;
+        Sys.AnsiEncoding = System.Text.Encoding.GetEncoding("iso-8859-1");
+        try
+        {
+            Sys.OpenOutput(t);
+            t.Writer.WriteLine("Grüße");
+            Sys.CloseText(t);
+            Sys.OpenInput(t);
+            Assert.Equal("Grüße", t.Reader.ReadLine());
+            Sys.CloseText(t);
+        }
+        finally
+        {
+            Sys.AnsiEncoding = ansi;
+        }
         Sys.Erase(ref t);
         Assert.False(File.Exists(name));
     }
@@ -196,6 +215,11 @@ public class LibraryTests
         Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)));
         Assert.Equal("TRenamed", TObjectHelper.ClassName(meta));
         Sys.RemoveClassDelegator(typeof(Message));
+        Assert.Equal("Message", TObjectHelper.ClassName(meta));
+        Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)), meta);
+        Assert.Equal("TRenamed", TObjectHelper.ClassName(meta));
+        Sys.RemoveClassDelegator(typeof(Message));
+        Assert.Throws<EClassDelegatorError>(() => Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)), ERuntimeError.aw.dg));
         Assert.Equal("Message", TObjectHelper.ClassName(meta));
         var message = new Message();
         ((IDisposable)Sys.CastToInterface(message, typeof(DisposingHelper))).Dispose();

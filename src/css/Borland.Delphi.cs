@@ -683,7 +683,7 @@ namespace Borland.Delphi {
       
       }
       else {
-        return TObjectHelper.ClassInfo(Borland.Delphi.Units.System.ClassOf(Data)).FullName + TObjectHelper.MethodName(Borland.Delphi.Units.System.MetaClassOf(typeof(object).TypeHandle), Code);
+        return TObjectHelper.ClassInfo(Borland.Delphi.Units.System.ClassOf(Data)).FullName + "." + TObjectHelper.MethodName(Borland.Delphi.Units.System.MetaClassOf(typeof(object).TypeHandle), Code);
       }
     
     }

@@ -162,11 +162,11 @@ namespace WebForm1
 			this.bdpUpdateCommand1.CommandOptions = null;
 			this.bdpUpdateCommand1.CommandText = "UPDATE NAKLS SET NAKLID = ?, NDATE = ?, NRETDATE = ?, NTYPE = ?, NCOEFF = ?, NSU" +
 				"M = ?, NPAYEDSUM = ?, NRETSUM = ?, NFIRM = ?, TYPEID = ? WHERE NAKLID = ? AND NDA" +
-				"TE = ? AND NRETDATE = ? AND NTYPE = ? AND NCOEFF = ? AND NSUM = ? AND NPAYEDSUM " +
-				"= ? AND NRETSUM = ? AND NFIRM = ? AND TYPEID = ?";
+				"TE = ? AND (NRETDATE = ? OR NRETDATE IS NULL AND ? IS NULL) AND NTYPE = ? AND (NCOEFF = ? OR NCOEFF IS NULL AND ? IS NULL) AND (NSUM = ? OR NSUM IS NULL AND ? IS NULL) AND (NPAYEDSUM " +
+				"= ? OR NPAYEDSUM IS NULL AND ? IS NULL) AND (NRETSUM = ? OR NRETSUM IS NULL AND ? IS NULL) AND NFIRM = ? AND (TYPEID = ? OR TYPEID IS NULL AND ? IS NULL)";
 			this.bdpUpdateCommand1.CommandType = System.Data.CommandType.Text;
 			this.bdpUpdateCommand1.Connection = this.BdpConnection1;
-			this.bdpUpdateCommand1.ParameterCount = ((short)(20));
+			this.bdpUpdateCommand1.ParameterCount = ((short)(26));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NAKLID", Borland.Data.Common.BdpType.Int32, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(4)), ((byte)(0)), 4, "NAKLID", System.Data.DataRowVersion.Current, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NDATE", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NDATE", System.Data.DataRowVersion.Current, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETDATE", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NRETDATE", System.Data.DataRowVersion.Current, null));
@@ -180,13 +180,19 @@ namespace WebForm1
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NAKLIDOriginal", Borland.Data.Common.BdpType.Int32, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(4)), ((byte)(0)), 4, "NAKLID", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NDATEOriginal", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NDATE", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETDATEOriginal", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NRETDATE", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETDATEOriginal1", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NRETDATE", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NTYPEOriginal", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "NTYPE", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NCOEFFOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NCOEFF", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NCOEFFOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NCOEFF", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NPAYEDSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NPAYEDSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NPAYEDSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NPAYEDSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NRETSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NRETSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NFIRMOriginal", Borland.Data.Common.BdpType.Int32, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(4)), ((byte)(0)), 4, "NFIRM", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("TYPEIDOriginal", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "TYPEID", System.Data.DataRowVersion.Original, null));
+			this.bdpUpdateCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("TYPEIDOriginal1", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "TYPEID", System.Data.DataRowVersion.Original, null));
 			this.bdpUpdateCommand1.SchemaName = null;
 			this.bdpUpdateCommand1.Transaction = null;
 			this.bdpUpdateCommand1.UpdatedRowSource = System.Data.UpdateRowSource.None;
@@ -194,22 +200,28 @@ namespace WebForm1
 			// bdpDeleteCommand1
 			// 
 			this.bdpDeleteCommand1.CommandOptions = null;
-			this.bdpDeleteCommand1.CommandText = "DELETE FROM NAKLS WHERE NAKLID = ? AND NDATE = ? AND NRETDATE = ? AND NTYPE = ?" +
-				" AND NCOEFF = ? AND NSUM = ? AND NPAYEDSUM = ? AND NRETSUM = ? AND NFIRM = ? AND" +
-				" TYPEID = ?";
+			this.bdpDeleteCommand1.CommandText = "DELETE FROM NAKLS WHERE NAKLID = ? AND NDATE = ? AND (NRETDATE = ? OR NRETDATE IS NULL AND ? IS NULL) AND NTYPE = ?" +
+				" AND (NCOEFF = ? OR NCOEFF IS NULL AND ? IS NULL) AND (NSUM = ? OR NSUM IS NULL AND ? IS NULL) AND (NPAYEDSUM = ? OR NPAYEDSUM IS NULL AND ? IS NULL) AND (NRETSUM = ? OR NRETSUM IS NULL AND ? IS NULL) AND NFIRM = ? AND" +
+				" (TYPEID = ? OR TYPEID IS NULL AND ? IS NULL)";
 			this.bdpDeleteCommand1.CommandType = System.Data.CommandType.Text;
 			this.bdpDeleteCommand1.Connection = this.BdpConnection1;
-			this.bdpDeleteCommand1.ParameterCount = ((short)(10));
+			this.bdpDeleteCommand1.ParameterCount = ((short)(16));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NAKLIDOriginal", Borland.Data.Common.BdpType.Int32, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(4)), ((byte)(0)), 4, "NAKLID", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NDATEOriginal", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NDATE", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETDATEOriginal", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NRETDATE", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETDATEOriginal1", Borland.Data.Common.BdpType.Date, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(16)), ((byte)(0)), 16, "NRETDATE", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NTYPEOriginal", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "NTYPE", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NCOEFFOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NCOEFF", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NCOEFFOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NCOEFF", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NPAYEDSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NPAYEDSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NPAYEDSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NPAYEDSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETSUMOriginal", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NRETSUM", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NRETSUMOriginal1", Borland.Data.Common.BdpType.Float, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(8)), ((byte)(0)), 8, "NRETSUM", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("NFIRMOriginal", Borland.Data.Common.BdpType.Int32, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(4)), ((byte)(0)), 4, "NFIRM", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("TYPEIDOriginal", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "TYPEID", System.Data.DataRowVersion.Original, null));
+			this.bdpDeleteCommand1.Parameters.Add(new Borland.Data.Common.BdpParameter("TYPEIDOriginal1", Borland.Data.Common.BdpType.Int16, Borland.Data.Common.BdpType.Unknown, 0, System.Data.ParameterDirection.Input, false, ((byte)(2)), ((byte)(0)), 2, "TYPEID", System.Data.DataRowVersion.Original, null));
 			this.bdpDeleteCommand1.SchemaName = null;
 			this.bdpDeleteCommand1.Transaction = null;
 			this.bdpDeleteCommand1.UpdatedRowSource = System.Data.UpdateRowSource.None;

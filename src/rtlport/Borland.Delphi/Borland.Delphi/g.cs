@@ -21,7 +21,7 @@ namespace Borland.Delphi
                 else
                 if ( ((Mode & 55218) == 55218) )
                 {
-                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
                 if ( Result == 0 )
