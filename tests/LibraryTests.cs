@@ -189,7 +189,7 @@ public class LibraryTests
         Assert.False(TObjectHelper.InheritsFrom(ERuntimeError.aw.dg, diskFull));
         Assert.True(TObjectHelper.InheritsFrom(diskFull, Sys.MetaClassOf(typeof(Exception).TypeHandle)));
         Assert.True(TObjectHelper.ClassNameIs(diskFull, "ediskfull"));
-        Assert.IsType<EDiskFull>(EDiskFull.MetaEDiskFull.Instance.__n44d8890f883820620ec58307("full"));
+        Assert.IsType<EDiskFull>(EDiskFull.MetaEDiskFull.Instance.Create("full"));
         Assert.Equal("Seven", TObjectHelper.MethodAddress(Sys.ClassOf(new Receiver()), "seven").Name);
     }
 

@@ -40,19 +40,19 @@ namespace Borland.Delphi
                 Instance = new MetaEClassDelegatorError();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EClassDelegatorError).TypeHandle);
             }
-            public virtual Object __n44d8890f883820620ec58307()
+            public virtual Object Create()
             {
                 Object result = new EClassDelegatorError();
                 return result;
             }
 
-            public virtual Object __n44d8890f883820620ec58307(String message)
+            public virtual Object Create(String message)
             {
                 Object result = new EClassDelegatorError(message);
                 return result;
             }
 
-            public virtual Object __n44d8890f883820620ec58307(String message, Exception innerException)
+            public virtual Object Create(String message, Exception innerException)
             {
                 Object result = new EClassDelegatorError(message, innerException);
                 return result;

@@ -41,19 +41,19 @@ namespace Borland.Delphi
                 Instance = new MetaEDiskFull();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EDiskFull).TypeHandle);
             }
-            public override Object __n44d8890f883820620ec58307()
+            public override Object Create()
             {
                 Object result = new EDiskFull();
                 return result;
             }
 
-            public override Object __n44d8890f883820620ec58307(String message)
+            public override Object Create(String message)
             {
                 Object result = new EDiskFull(message);
                 return result;
             }
 
-            public override Object __n44d8890f883820620ec58307(String message, Exception innerException)
+            public override Object Create(String message, Exception innerException)
             {
                 Object result = new EDiskFull(message, innerException);
                 return result;

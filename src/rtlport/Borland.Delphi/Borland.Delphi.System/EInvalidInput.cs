@@ -42,19 +42,19 @@ namespace Borland.Delphi
                 Instance = new MetaEInvalidInput();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidInput).TypeHandle);
             }
-            public override Object __n44d8890f883820620ec58307()
+            public override Object Create()
             {
                 Object result = new EInvalidInput();
                 return result;
             }
 
-            public override Object __n44d8890f883820620ec58307(String message)
+            public override Object Create(String message)
             {
                 Object result = new EInvalidInput(message);
                 return result;
             }
 
-            public override Object __n44d8890f883820620ec58307(String message, Exception innerException)
+            public override Object Create(String message, Exception innerException)
             {
                 Object result = new EInvalidInput(message, innerException);
                 return result;

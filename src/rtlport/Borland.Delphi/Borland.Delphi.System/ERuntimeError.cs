@@ -40,19 +40,19 @@ namespace Borland.Delphi
                 dg = new aw();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
             }
-            public virtual Object __n44d8890f883820620ec58307()
+            public virtual Object Create()
             {
                 Object result = new ERuntimeError();
                 return result;
             }
 
-            public virtual Object __n44d8890f883820620ec58307(String message)
+            public virtual Object Create(String message)
             {
                 Object result = new ERuntimeError(message);
                 return result;
             }
 
-            public virtual Object __n44d8890f883820620ec58307(String message, Exception innerException)
+            public virtual Object Create(String message, Exception innerException)
             {
                 Object result = new ERuntimeError(message, innerException);
                 return result;

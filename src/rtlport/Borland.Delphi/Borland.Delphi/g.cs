@@ -133,7 +133,7 @@ namespace Borland.Delphi
                 Instance = new TextFileDeviceFactory.MetaTextFileDeviceFactory();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TextFileDeviceFactory).TypeHandle);
             }
-            public virtual Object __n44d8890f883820620ec58307()
+            public virtual Object Create()
             {
                 Object result = new TextFileDeviceFactory();
                 return result;
