@@ -184,9 +184,9 @@ public class LibraryTests
         TMetaClass diskFull = Sys.MetaClassOf(typeof(EDiskFull).TypeHandle);
         Assert.Same(EDiskFull.MetaEDiskFull.Instance, diskFull);
         Assert.Same(diskFull, Sys.ClassOf(new EDiskFull()));
-        Assert.Same(ERuntimeError.aw.dg, TObjectHelper.ClassParent(diskFull));
-        Assert.True(TObjectHelper.InheritsFrom(diskFull, ERuntimeError.aw.dg));
-        Assert.False(TObjectHelper.InheritsFrom(ERuntimeError.aw.dg, diskFull));
+        Assert.Same(ERuntimeError.MetaERuntimeError.Instance, TObjectHelper.ClassParent(diskFull));
+        Assert.True(TObjectHelper.InheritsFrom(diskFull, ERuntimeError.MetaERuntimeError.Instance));
+        Assert.False(TObjectHelper.InheritsFrom(ERuntimeError.MetaERuntimeError.Instance, diskFull));
         Assert.True(TObjectHelper.InheritsFrom(diskFull, Sys.MetaClassOf(typeof(Exception).TypeHandle)));
         Assert.True(TObjectHelper.ClassNameIs(diskFull, "ediskfull"));
         Assert.IsType<EDiskFull>(EDiskFull.MetaEDiskFull.Instance.Create("full"));
@@ -219,7 +219,7 @@ public class LibraryTests
         Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)), meta);
         Assert.Equal("TRenamed", TObjectHelper.ClassName(meta));
         Sys.RemoveClassDelegator(typeof(Message));
-        Assert.Throws<EClassDelegatorError>(() => Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)), ERuntimeError.aw.dg));
+        Assert.Throws<EClassDelegatorError>(() => Sys.SetClassDelegator(new RenamingDelegator(typeof(Message)), ERuntimeError.MetaERuntimeError.Instance));
         Assert.Equal("Message", TObjectHelper.ClassName(meta));
         var message = new Message();
         ((IDisposable)Sys.CastToInterface(message, typeof(DisposingHelper))).Dispose();

@@ -13,11 +13,11 @@ namespace Borland.Delphi {
   public class TInt64SubrangeAttribute :  TSubrangeAttribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.r {
+    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute {
       public static  Borland.Delphi.TInt64SubrangeAttribute.MetaClass Instance = new Borland.Delphi.TInt64SubrangeAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TInt64SubrangeAttribute).TypeHandle;
-        FClassParent = Borland.Delphi.TSubrangeAttribute.r.cd;
+        FClassParent = Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute.Instance;
       }
       static MetaClass() {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.TInt64SubrangeAttribute).TypeHandle);
@@ -69,11 +69,11 @@ namespace Borland.Delphi {
   public class TUInt64SubrangeAttribute :  TSubrangeAttribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.r {
+    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute {
       public static  Borland.Delphi.TUInt64SubrangeAttribute.MetaClass Instance = new Borland.Delphi.TUInt64SubrangeAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TUInt64SubrangeAttribute).TypeHandle;
-        FClassParent = Borland.Delphi.TSubrangeAttribute.r.cd;
+        FClassParent = Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute.Instance;
       }
       static MetaClass() {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.TUInt64SubrangeAttribute).TypeHandle);
@@ -150,11 +150,11 @@ namespace Borland.Delphi {
   public class TInt32SubrangeAttribute :  TSubrangeAttribute {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.r {
+    public class MetaClass :  Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute {
       public static  Borland.Delphi.TInt32SubrangeAttribute.MetaClass Instance = new Borland.Delphi.TInt32SubrangeAttribute.MetaClass();
       public MetaClass () {
         FInstanceTypeHandle = typeof(Borland.Delphi.TInt32SubrangeAttribute).TypeHandle;
-        FClassParent = Borland.Delphi.TSubrangeAttribute.r.cd;
+        FClassParent = Borland.Delphi.TSubrangeAttribute.MetaTSubrangeAttribute.Instance;
       }
       static MetaClass() {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.TInt32SubrangeAttribute).TypeHandle);

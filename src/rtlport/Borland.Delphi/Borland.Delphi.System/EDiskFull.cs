@@ -28,13 +28,13 @@ namespace Borland.Delphi
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [CLSCompliant(false)]
-        public class MetaEDiskFull : Borland.Delphi.ERuntimeError.aw
+        public class MetaEDiskFull : Borland.Delphi.ERuntimeError.MetaERuntimeError
         {
             public static EDiskFull.MetaEDiskFull Instance;
             public MetaEDiskFull()
             {
                 this.FInstanceTypeHandle = typeof(EDiskFull).TypeHandle;
-                this.FClassParent = Borland.Delphi.ERuntimeError.aw.dg;
+                this.FClassParent = Borland.Delphi.ERuntimeError.MetaERuntimeError.Instance;
             }
             static MetaEDiskFull()
             {

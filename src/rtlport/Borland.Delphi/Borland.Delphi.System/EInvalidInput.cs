@@ -29,13 +29,13 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaEInvalidInput : Borland.Delphi.ERuntimeError.aw
+        public class MetaEInvalidInput : Borland.Delphi.ERuntimeError.MetaERuntimeError
         {
             public static EInvalidInput.MetaEInvalidInput Instance;
             public MetaEInvalidInput()
             {
                 this.FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle;
-                this.FClassParent = Borland.Delphi.ERuntimeError.aw.dg;
+                this.FClassParent = Borland.Delphi.ERuntimeError.MetaERuntimeError.Instance;
             }
             static MetaEInvalidInput()
             {

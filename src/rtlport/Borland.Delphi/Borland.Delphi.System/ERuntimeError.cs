@@ -28,16 +28,16 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class aw : TMetaClass
+        public class MetaERuntimeError : TMetaClass
         {
-            public static ERuntimeError.aw dg;
-            public aw()
+            public static ERuntimeError.MetaERuntimeError Instance;
+            public MetaERuntimeError()
             {
                 this.FInstanceTypeHandle = typeof(ERuntimeError).TypeHandle;
             }
-            static aw()
+            static MetaERuntimeError()
             {
-                dg = new aw();
+                Instance = new MetaERuntimeError();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
             }
             public virtual Object Create()

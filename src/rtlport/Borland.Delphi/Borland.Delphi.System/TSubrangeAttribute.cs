@@ -19,16 +19,16 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class r : TMetaClass
+        public class MetaTSubrangeAttribute : TMetaClass
         {
-            public static TSubrangeAttribute.r cd;
-            public r()
+            public static TSubrangeAttribute.MetaTSubrangeAttribute Instance;
+            public MetaTSubrangeAttribute()
             {
                 this.FInstanceTypeHandle = typeof(TSubrangeAttribute).TypeHandle;
             }
-            static r()
+            static MetaTSubrangeAttribute()
             {
-                cd = new r();
+                Instance = new MetaTSubrangeAttribute();
                 global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSubrangeAttribute).TypeHandle);
             }
         }
