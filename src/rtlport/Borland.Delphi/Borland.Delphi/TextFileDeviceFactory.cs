@@ -11,17 +11,17 @@ namespace Borland.Delphi
         {
             int Result;
             Result = 0;
-            if ( ((Mode == 55217) || (Mode == 55218)) || (Mode == 55219) )
+            if ( ((Mode == Borland.Delphi.Units.System.fmInput) || (Mode == Borland.Delphi.Units.System.fmOutput)) || (Mode == Borland.Delphi.Units.System.fmInOut) )
             {
-                if ( Mode == 55217 )
+                if ( Mode == Borland.Delphi.Units.System.fmInput )
                 {
                     t.Reader = new System.IO.StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
                     t.Writer = null;
                 }
                 else
-                if ( ((Mode & 55218) == 55218) )
+                if ( ((Mode & Borland.Delphi.Units.System.fmOutput) == Borland.Delphi.Units.System.fmOutput) )
                 {
-                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
+                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == Borland.Delphi.Units.System.fmInOut, Borland.Delphi.Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
                 if ( Result == 0 )
@@ -36,12 +36,12 @@ namespace Borland.Delphi
         {
             int Result;
             if ( t.Reader != null )
-                ((System.IO.StreamReader)(object)t.Reader).BaseStream.Close();
+                ((System.IO.StreamReader)t.Reader).BaseStream.Close();
             if ( t.Writer != null )
-                ((System.IO.StreamWriter)(object)t.Writer).Close();
+                t.Writer.Close();
             t.Reader = null;
             t.Writer = null;
-            t.Mode = 55216;
+            t.Mode = Borland.Delphi.Units.System.fmClosed;
             Result = 0;
             return Result;
         }
