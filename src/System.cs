@@ -951,8 +951,8 @@ public sealed class System {
 
   public static int ParamCount() {
     int Result;
-    string[] lSystem_Environment_GetCommandLineArgs = Environment.GetCommandLineArgs();
-    Result = ((lSystem_Environment_GetCommandLineArgs == null) ? 0 : lSystem_Environment_GetCommandLineArgs.Length) - 1;
+    string[] lArgs = Environment.GetCommandLineArgs();
+    Result = ((lArgs == null) ? 0 : lArgs.Length) - 1;
     return Result;
   }
 
@@ -965,9 +965,9 @@ public sealed class System {
         Result = lEntryAssembly.Location;
       } else  Result = Process.GetCurrentProcess().MainModule.FileName;
     } else {
-      string[] lSystem_Environment_GetCommandLineArgs = Environment.GetCommandLineArgs();
-      if (Index > ((lSystem_Environment_GetCommandLineArgs == null) ? 0 : lSystem_Environment_GetCommandLineArgs.Length) - 1) Result = ""; else
-      Result = lSystem_Environment_GetCommandLineArgs[Index];
+      string[] lArgs = Environment.GetCommandLineArgs();
+      if (Index > ((lArgs == null) ? 0 : lArgs.Length) - 1) Result = ""; else
+      Result = lArgs[Index];
     }
     return Result;
   }
@@ -1347,7 +1347,6 @@ public sealed class System {
     int i, j, k, l;
     byte lB, lH;
     Result = System.NewByteArray(aSize);
-    byte[] R = Result;
     if (aHi >= aSize << 3) aHi = (aSize << 3) - 1;
     if (aLo < 0) aLo = 0;
     if (aLo <= aHi) {
@@ -1360,7 +1359,7 @@ public sealed class System {
       if (j >= i) {
         ++j;
         do {
-          R[i] = 255;
+          Result[i] = 255;
           ++i;
         } while (i != j);
       }

@@ -234,27 +234,27 @@ namespace Borland.Delphi {
     }
     
     public static bool operator == ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) == 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) == 0;
     }
     
     public static bool operator != ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) != 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) != 0;
     }
     
     public static bool operator < ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) < 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) < 0;
     }
     
     public static bool operator <= ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) <= 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) <= 0;
     }
     
     public static bool operator > ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) > 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) > 0;
     }
     
     public static bool operator >= ([System.Runtime.InteropServices.In] AnsiString Left, [System.Runtime.InteropServices.In] AnsiString Right) {
-      return Borland.Delphi.Units.System.CompareAnsiStrings((byte[])(Left), (byte[])(Right)) >= 0;
+      return Borland.Delphi.Units.System.CompareAnsiStrings(Left.Data, Right.Data) >= 0;
     }
     
     public static implicit operator Borland.Delphi.AnsiString (string Value) {
@@ -657,7 +657,7 @@ namespace Borland.Delphi {
     }
     
     public bool CanInvoke() {
-      return !(IsEmpty()) && ((object)(this.Code) is MethodInfo);
+      return !(IsEmpty()) && (this.Code is MethodInfo);
     }
     
     public object Invoke(params System.Object[] AParams) {
@@ -715,11 +715,11 @@ namespace Borland.Delphi {
     }
     
     public static bool operator == ([System.Runtime.InteropServices.In] TMethod ALeft, [System.Runtime.InteropServices.In] TMethod ARight) {
-      return object.Equals(ALeft.Data, ARight.Data) && object.Equals((object)(ALeft.Code), (object)(ARight.Code));
+      return object.Equals(ALeft.Data, ARight.Data) && object.Equals(ALeft.Code, ARight.Code);
     }
     
     public static bool operator != ([System.Runtime.InteropServices.In] TMethod ALeft, [System.Runtime.InteropServices.In] TMethod ARight) {
-      return !(object.Equals(ALeft.Data, ARight.Data) && object.Equals((object)(ALeft.Code), (object)(ARight.Code)));
+      return !(object.Equals(ALeft.Data, ARight.Data) && object.Equals(ALeft.Code, ARight.Code));
     }
     
     static TMethod() {
