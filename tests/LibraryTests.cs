@@ -22,7 +22,6 @@ public class LibraryTests
         }
     }
 
-    // R1
     [Fact]
     public void ValReadsNumbersAndReportsTheFirstBadCharacter()
     {
@@ -43,7 +42,6 @@ public class LibraryTests
         Assert.Equal(1, code);
     }
 
-    // R2
     [Fact]
     public void StrFormatsNumbersToAWidth()
     {
@@ -52,7 +50,6 @@ public class LibraryTests
         Assert.Equal("-9000000000", Sys.StrInt64(-9000000000));
     }
 
-    // R3
     [Fact]
     public void AnsiStringsIndexCompareAndConcatenate()
     {
@@ -77,7 +74,6 @@ public class LibraryTests
         Assert.Equal("bc", Sys.PCharsToString("abcdef".ToCharArray(), 1, 2));
     }
 
-    // R4
     [Fact]
     public void BytesAndEncodingsRoundTrip()
     {
@@ -87,7 +83,6 @@ public class LibraryTests
         Assert.Equal("hi", Sys.WideStringOf(Sys.WideBytesOf("hi")));
     }
 
-    // R5
     [Fact]
     public void SetsHoldTheirElementsUpToTheirSize()
     {
@@ -111,7 +106,6 @@ public class LibraryTests
         Assert.True(Sys.SetEquals(new byte[2], null, 2));
     }
 
-    // R6
     [Fact]
     public void TextFilesAreWrittenAppendedAndRead()
     {
@@ -161,7 +155,6 @@ public class LibraryTests
         Sys.CheckInOutRes();
     }
 
-    // R7
     [Fact]
     public void MathsAndSeededRandomNumbers()
     {
@@ -177,7 +170,6 @@ public class LibraryTests
         Assert.Equal(first, Sys.Random(1000));
     }
 
-    // R8
     [Fact]
     public void MetaClassesKnowTheirClassAndItsAncestors()
     {
@@ -234,7 +226,6 @@ public class LibraryTests
         Assert.Equal("seven", ((Message)message).Result);
     }
 
-    // R9
     [Fact]
     public void MethodPointersInvokeTheirDelegateAndRefuseMulticast()
     {
@@ -251,7 +242,6 @@ public class LibraryTests
             Assert.Throws<EMethodMultiError>(() => { TMethod m = both; }).Message);
     }
 
-    // R10
     [Fact]
     public void RuntimeErrorsCarryTheirResourceMessages()
     {
@@ -264,7 +254,6 @@ public class LibraryTests
         Assert.Equal("Invalid class typecast", ((InvalidCastException)Sys.CreateInvalidCast(1, typeof(string))).Message);
     }
 
-    // R11
     [Fact]
     public void FoldersAreMadeEnteredAndRemoved()
     {
