@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-#pragma warning restore 0168 //variable declared but never used
-#pragma warning restore 0219 //variable assigned but never used
-#pragma warning restore 0414 //private field assigned but not used
   
 namespace Borland.Delphi {
   [TUnitName("Borland.Delphi.System")]
